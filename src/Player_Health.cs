@@ -69,6 +69,9 @@ public class Player_Health : MonoBehaviour
 
     public void levelFail()
     {
+        RCC_Canvas.SetActive(false);
+        LevelFail2.SetActive(true);
+        Time.timeScale = 0;
     }
 
 }

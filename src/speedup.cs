@@ -19,7 +19,7 @@ public class speedup : MonoBehaviour
         // Player is found once by tag, so a Player-tagged object must exist at Start.
         Player = GameObject.FindGameObjectWithTag("Player");
     }
-    private void OnEnterCollsion(Collision C)
+    private void OnCollisionEnter(Collision C)
     {
         if(C.gameObject.tag=="Player" && check==false)
         {

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class lock_target : MonoBehaviour
+{
+    public bool once;
+}
