@@ -96,7 +96,7 @@ public static class Engine
         if (routine.MoveNext()) waiting.Add((routine, time + ((WaitForSeconds)routine.Current).seconds));
     }
 
-    // Coroutines wait in scaled time, so none ends while the game is paused.
+    // Waits are in scaled time: none ends while paused.
     public static void Frame(float seconds)
     {
         var behaviours = Active<MonoBehaviour>().ToList();

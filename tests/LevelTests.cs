@@ -28,7 +28,7 @@ public class LevelTests : Level
         Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         player.revive();
         Play(0.1f);
-        Assert.Equal((0.5f, true, 1f), (player.health_image.fillAmount, player.RCC_Canvas.activeSelf, Time.timeScale));
+        Assert.Equal((0.5f, false, true, 1f), (player.health_image.fillAmount, player.LevelFail.activeSelf, player.RCC_Canvas.activeSelf, Time.timeScale));
     }
 
     [Fact]
