@@ -78,7 +78,7 @@ public class MonoBehaviour : Component
 {
     internal bool started;
     public void StartCoroutine(IEnumerator routine) => Engine.Resume(routine);
-    public static void print(object message) => Console.WriteLine(message);
+    public static void print(object message) => Debug.Log(message);
 }
 
 public static class Engine
