@@ -21,7 +21,6 @@ public class Player_Health : MonoBehaviour
     IEnumerator wait()
     {
         yield return new WaitForSeconds(1);
-        Instantiate(blasteffect, gameObject.transform.position, gameObject.transform.rotation);
 
         RCC_Canvas.SetActive(false);
         LevelFail.SetActive(true);

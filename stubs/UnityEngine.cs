@@ -83,7 +83,7 @@ public class MonoBehaviour : Component
 
 public static class Engine
 {
-    internal static List<GameObject> objects = new();
+    public static List<GameObject> objects = new();
     static List<(IEnumerator routine, double until)> waiting = new();
     static double time;
 

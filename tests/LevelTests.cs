@@ -21,7 +21,7 @@ public class LevelTests : Level
         Play(0.9f);
         Assert.False(player.LevelFail.activeSelf);
         Play(0.2f);
-        Assert.Equal((true, 0f, 0f), (player.LevelFail.activeSelf, AudioListener.volume, Time.timeScale));
+        Assert.Equal((true, 0f, 0f, 1), (player.LevelFail.activeSelf, AudioListener.volume, Time.timeScale, Engine.objects.Count(o => o.name == "blasteffect(Clone)")));
         Application.internetReachability = NetworkReachability.NotReachable;
         player.revive();
         Assert.Equal((true, 0f), (player.ReviveText.activeSelf, Time.timeScale));
