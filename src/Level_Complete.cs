@@ -33,18 +33,18 @@ public class Level_Complete : MonoBehaviour
             // level 4 is selected; otherwise the player fails.
             if (count>=3  || name.Contains("detroyable") || PlayerPrefs.GetInt("SelectedLevel")==4)
             {
-                var abc = PlayerPrefs.GetInt("SelectedLevel");
+                var level = PlayerPrefs.GetInt("SelectedLevel");
                 print(PlayerPrefs.GetInt("UnlockedLevel"));
-                if (PlayerPrefs.GetInt("UnlockedLevel") >= abc)
+                if (PlayerPrefs.GetInt("UnlockedLevel") >= level)
                 {
                     // Unlocking stops at level 4, so finishing level 4 leaves UnlockedLevel
                     // unchanged.
-                    if (abc+1<=4)
+                    if (level+1<=4)
                     {
-                        PlayerPrefs.SetInt("UnlockedLevel", abc + 1);
+                        PlayerPrefs.SetInt("UnlockedLevel", level + 1);
 
                     }
-                 print(abc+1+" level unlocked");
+                 print(level+1+" level unlocked");
                    
                 
                 }
